@@ -138,7 +138,7 @@ internal static partial class Bridge
     internal static object? Invoke(object target, string name, object?[]? args) => Guard(() => InvokeRaw(target, name, args));
 
     /// <summary>Calls a JS function value.</summary>
-    internal static object? Call(object function, object?[]? args) => Guard(() => CallRaw(function, args));
+    internal static object? Call(object function, params object?[]? args) => Guard(() => CallRaw(function, args));
 
     /// <summary>Constructs a JS value with <c>new</c>.</summary>
     internal static object? Construct(object type, object?[]? args) => Guard(() => ConstructRaw(type, args));
