@@ -17,9 +17,10 @@ const domainNames = ['core', 'math', 'world', 'players', 'characters', 'ui'];
 // Stands for undefined wherever a value comes back from C#.
 const undefinedMarker = { rennolorUndefined: true };
 
-// Functions cross into C# wrapped in plain objects, one wrapper per function.
+// Functions, arrays and errors cross into C# wrapped in plain objects (the runtime would refuse a
+// function, and turn an array or an error into a C# value), one wrapper per value.
 const wrappers = new WeakMap();
-const functions = new WeakMap();
+const wrapped = new WeakMap();
 
 // The stand-in's entries and instances: their printed names, and the class each entry constructs.
 const labels = new WeakMap();
@@ -34,12 +35,12 @@ let callbacks;
 
 /** A JavaScript value on its way into C#. */
 function out(value) {
-  if (typeof value !== 'function') return value;
+  if (typeof value !== 'function' && !Array.isArray(value) && !(value instanceof Error)) return value;
   let wrapper = wrappers.get(value);
   if (!wrapper) {
-    wrapper = { rennolorFunction: true };
+    wrapper = { rennolorWrapped: true };
     wrappers.set(value, wrapper);
-    functions.set(wrapper, value);
+    wrapped.set(wrapper, value);
   }
   return wrapper;
 }
@@ -47,7 +48,7 @@ function out(value) {
 /** A value that came back from C#. */
 function inn(value) {
   if (value === undefinedMarker) return undefined;
-  return functions.get(value) ?? value;
+  return wrapped.get(value) ?? value;
 }
 
 const isPromise = (value) => value instanceof Promise;
