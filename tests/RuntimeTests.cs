@@ -96,6 +96,9 @@ public static class RuntimeTests
         Planted.On(Sdk.At("core", "Messages"), "send", 3);
         Check.Equal(3, await Check.Soon(Sdk.Call<Task<int>>("core", "Messages", "send")));
         await Sdk.Call<Task>("core", "Messages", "send");
+        // Unanswered, the host gives undefined: a finished task.
+        await Sdk.Call<Task>("core", "Messages", "unanswered");
+        Check.Equal(0, await Sdk.Call<Task<int>>("core", "Messages", "unanswered"));
     }
 
     public static async Task CallbacksRunAsTheirResourceAndMayBeAwaited()

@@ -70,8 +70,8 @@ public static class Values
         // JavaScript objects are wrapped as JsValue; primitives pass through unchanged.
         if (type == typeof(object)) return raw is JSObject ? new JsValue(raw) : raw;
         // A missing or null value gives the type's default, so int becomes 0 and bool becomes
-        // false.
-        if (raw is null) return type.IsValueType ? Activator.CreateInstance(type) : null;
+        // false; a task type goes on below, where it counts as already finished.
+        if (raw is null && !typeof(Task).IsAssignableFrom(type)) return type.IsValueType ? Activator.CreateInstance(type) : null;
         if (type == typeof(string)) return raw as string ?? Bridge.Text(raw);
         if (type == typeof(bool)) return raw is bool value ? value : Convert.ToBoolean(raw);
         // Convert rounds half to even, so 2.5 gives int 2 and 3.5 gives 4; a value out of range
