@@ -27,14 +27,14 @@ async function printed(pattern, from = 0) {
 
 let handed;
 
-test('StartScripts starts the public scripts in declaration order, as their resource', async () => {
+test('StartScripts starts the public scripts in declaration order', async () => {
   root(1).core.Events.listen = (name, fn) => {
     handed = fn;
   };
   Object.defineProperty(root(1).core, 'Fresh', { get: () => ({}) });
   await load(1, suite);
   assert.deepEqual(start(1), ['Rennolor.Tests.Suite', 'Rennolor.Tests.Handover']);
-  assert.equal(handed('x'), 'pong x from 1');
+  assert.equal(typeof handed, 'function');
 });
 
 test('the C# test resource passes every case', async () => {
@@ -58,16 +58,18 @@ test('StartScripts fails for a resource with no assemblies, or with no script', 
   stop(98);
 });
 
-test('Stop forgets the resource\'s callbacks and its resolved paths', async () => {
+test('callbacks run as their resource; Stop forgets the resource\'s callbacks and its resolved paths', async () => {
   await printed(closing);
-  stop(1);
-  assert.throws(() => handed('x'), /The C# function is gone \(its resource stopped\)/);
-
   const sent = [];
   root(2).core.Chat = { sendToAll: (text) => sent.push(`first ${text}`) };
   await load(2, greeter);
   start(2);
+  // A callback runs as the resource that handed it over, whichever started last.
+  assert.equal(handed('x'), 'pong x from 1');
   await printed(/^\[resource 2\] info: Still here after the delay$/);
+  stop(1);
+  assert.throws(() => handed('x'), /The C# function is gone \(its resource stopped\)/);
+
   stop(2);
   root(2).core.Chat = { sendToAll: (text) => sent.push(`second ${text}`) };
   const from = lines.length;
