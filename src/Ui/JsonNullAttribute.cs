@@ -1,6 +1,6 @@
 namespace Rennolor.Ui;
 
-/// <summary>Marks an optional parameter whose left-out value reaches the host as undefined.</summary>
+/// <summary>Marks an optional parameter that may be left out; nothing reads it.</summary>
 [AttributeUsage(AttributeTargets.Parameter)]
 public sealed class JsonNullAttribute : Attribute
 {
