@@ -101,7 +101,7 @@ public abstract class JsObject
     /// <inheritdoc/>
     public override bool Equals(object? other) => other is JsObject js && Bridge.Same(Handle, js.Handle);
     /// <inheritdoc/>
-    public override int GetHashCode() => GetType().GetHashCode();
+    public override int GetHashCode() => typeof(JsObject).GetHashCode();
     /// <inheritdoc/>
     public override string ToString() => Bridge.Text(Handle);
 

@@ -33,6 +33,9 @@ public static class RuntimeTests
         Check.Equal(2.5, add.Args[1].AsNumber());
         Sdk.Call("core", "Bans", "add", "again");
         Check.Equal(2, add.Calls.Count);
+        // A lone null is the params array itself; it goes across as one JavaScript null.
+        Sdk.Call("core", "Bans", "add", null);
+        Check.Equal(3, add.Calls.Count);
 
         Sdk.Set("core", "Bans", "limit", 3);
         Check.Equal(3, Sdk.Get<int>("core", "Bans", "limit"));

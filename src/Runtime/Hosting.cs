@@ -1,4 +1,5 @@
 using System.Reflection;
+using System.Runtime.ExceptionServices;
 using System.Runtime.Loader;
 
 namespace Rennolor.Runtime;
@@ -61,8 +62,9 @@ public static class Hosting
             }
             catch (TargetInvocationException wrapped) when (wrapped.InnerException is not null)
             {
-                // Unwrapped so the caller sees the constructor's own exception type.
-                throw wrapped.InnerException;
+                // Unwrapped so the caller sees the constructor's own exception type and stack trace.
+                ExceptionDispatchInfo.Throw(wrapped.InnerException);
+                throw;
             }
             // A throw here ends the loop: earlier scripts stay started, and later ones never
             // start.

@@ -50,8 +50,10 @@ public static class Values
         return result;
     }
 
-    public static object?[] ToJsArguments(object?[] values)
+    public static object?[] ToJsArguments(object?[]? values)
     {
+        // A lone null argument arrives as a null params array: it is one JavaScript null.
+        values ??= new object?[] { null };
         var result = new object?[values.Length];
         for (var i = 0; i < values.Length; i++) result[i] = ToJs(values[i]);
         return result;
