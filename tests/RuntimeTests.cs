@@ -12,7 +12,7 @@ public enum Heading { North, South }
 
 public sealed record Point(double X, double Y);
 
-/// <summary>R1-R10, the SDK's own logic. Lines that only the host can see are checked by host.test.mjs.</summary>
+/// <summary>The SDK's own logic: hosting, entries, values, callbacks, wrappers, errors, log, timers and fetch. Lines that only the host can see are checked by host.test.mjs.</summary>
 public static class RuntimeTests
 {
     private static JsValue Js(object? value) => new JsValue(Values.ToJs(value));

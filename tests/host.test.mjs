@@ -1,4 +1,4 @@
-// Host-side tests: R1 (Install, Load, StartScripts, Stop) as the game drives them, and the C# test
+// Host-side tests: Install, Load, StartScripts and Stop as the game drives them, and the C# test
 // resource's run, which must close with no failure.
 import assert from 'node:assert/strict';
 import path from 'node:path';
