@@ -103,7 +103,7 @@ namespace Rennolor.Ui
         public static string Mode
         {
             // This is read-only; the mode is changed through SetMode.
-            get { return (string)Rennolor.Sdk.Get<string>("ui", "ThirdPerson", "mode"); }
+            get { return Rennolor.Sdk.Get<string>("ui", "ThirdPerson", "mode"); }
         }
 
         /// <summary>
@@ -126,7 +126,7 @@ namespace Rennolor.Ui
         public static bool Enabled
         {
             // This is read live on each access; it is changed through SetEnabled.
-            get { return (bool)Rennolor.Sdk.Get<bool>("ui", "Freecam", "enabled"); }
+            get { return Rennolor.Sdk.Get<bool>("ui", "Freecam", "enabled"); }
         }
 
         /// <summary>

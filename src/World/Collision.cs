@@ -14,14 +14,12 @@ namespace Rennolor.World
     {
         public static JsValue AddBox(object? box = null)
         {
-            var result = Sdk.Call<JsValue>("world", "Collision", "addBox", new object?[] { Sdk.Optional(box) });
-            return result;
+            return Sdk.Call<JsValue>("world", "Collision", "addBox", new object?[] { Sdk.Optional(box) });
         }
 
         public static JsValue All()
         {
-            var result = Sdk.Call<JsValue>("world", "Collision", "all", Array.Empty<object?>());
-            return result;
+            return Sdk.Call<JsValue>("world", "Collision", "all", Array.Empty<object?>());
         }
     }
 }

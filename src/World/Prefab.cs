@@ -33,8 +33,7 @@ namespace Rennolor.World
         /// </summary>
         public static string[]? Find(object? text, object? max = null)
         {
-            var result = Sdk.Call<string[]?>("world", "Prefab", "find", new object?[] { text, Sdk.Optional(max) });
-            return result;
+            return Sdk.Call<string[]?>("world", "Prefab", "find", new object?[] { text, Sdk.Optional(max) });
         }
 
         public static Prefab[]? All()

@@ -42,8 +42,7 @@ namespace Rennolor.World
 
         public static JsValue Blueprints()
         {
-            var result = Sdk.Call<JsValue>("world", "SmartObject", "blueprints", Array.Empty<object?>());
-            return result;
+            return Sdk.Call<JsValue>("world", "SmartObject", "blueprints", Array.Empty<object?>());
         }
 
         /// <summary>
@@ -51,14 +50,12 @@ namespace Rennolor.World
         /// </summary>
         public static JsValue LevelPlaces(object? position, object? radius = null)
         {
-            var result = Sdk.Call<JsValue>("world", "SmartObject", "levelPlaces", new object?[] { position, Sdk.Optional(radius) });
-            return result;
+            return Sdk.Call<JsValue>("world", "SmartObject", "levelPlaces", new object?[] { position, Sdk.Optional(radius) });
         }
 
         public static JsValue Stations(object? dimension = null)
         {
-            var result = Sdk.Call<JsValue>("world", "SmartObject", "stations", new object?[] { Sdk.Optional(dimension) });
-            return result;
+            return Sdk.Call<JsValue>("world", "SmartObject", "stations", new object?[] { Sdk.Optional(dimension) });
         }
 
         /// <summary>
@@ -77,8 +74,7 @@ namespace Rennolor.World
 
         public static JsValue Removed(object? dimension = null)
         {
-            var result = Sdk.Call<JsValue>("world", "SmartObject", "removed", new object?[] { Sdk.Optional(dimension) });
-            return result;
+            return Sdk.Call<JsValue>("world", "SmartObject", "removed", new object?[] { Sdk.Optional(dimension) });
         }
 
         /// <summary>

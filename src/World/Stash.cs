@@ -76,8 +76,7 @@ namespace Rennolor.World
 
         public static JsValue LevelChests(object? position = null, object? radius = null)
         {
-            var result = Sdk.Call<JsValue>("world", "Stash", "levelChests", new object?[] { Sdk.Optional(position), Sdk.Optional(radius) });
-            return result;
+            return Sdk.Call<JsValue>("world", "Stash", "levelChests", new object?[] { Sdk.Optional(position), Sdk.Optional(radius) });
         }
 
         public static Stash? Adopt(object? placedGuid, object? dimension = null)

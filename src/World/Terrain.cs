@@ -17,20 +17,17 @@ namespace Rennolor.World
         /// </summary>
         public static JsValue Flatten(object? center, object? radius, object? height, object? falloff = null)
         {
-            var result = Sdk.Call<JsValue>("world", "Terrain", "flatten", new object?[] { center, radius, height, Sdk.Optional(falloff) });
-            return result;
+            return Sdk.Call<JsValue>("world", "Terrain", "flatten", new object?[] { center, radius, height, Sdk.Optional(falloff) });
         }
 
         public static JsValue Raise(object? center, object? radius, object? amount, object? falloff = null)
         {
-            var result = Sdk.Call<JsValue>("world", "Terrain", "raise", new object?[] { center, radius, amount, Sdk.Optional(falloff) });
-            return result;
+            return Sdk.Call<JsValue>("world", "Terrain", "raise", new object?[] { center, radius, amount, Sdk.Optional(falloff) });
         }
 
         public static JsValue Paint(object? center, object? radius, object? material, object? falloff = null)
         {
-            var result = Sdk.Call<JsValue>("world", "Terrain", "paint", new object?[] { center, radius, material, Sdk.Optional(falloff) });
-            return result;
+            return Sdk.Call<JsValue>("world", "Terrain", "paint", new object?[] { center, radius, material, Sdk.Optional(falloff) });
         }
 
         /// <summary>
@@ -38,8 +35,7 @@ namespace Rennolor.World
         /// </summary>
         public static JsValue HideGrass(object? center, object? radius)
         {
-            var result = Sdk.Call<JsValue>("world", "Terrain", "hideGrass", new object?[] { center, radius });
-            return result;
+            return Sdk.Call<JsValue>("world", "Terrain", "hideGrass", new object?[] { center, radius });
         }
 
         /// <summary>
@@ -47,20 +43,17 @@ namespace Rennolor.World
         /// </summary>
         public static JsValue BlockNavmesh(object? min, object? max)
         {
-            var result = Sdk.Call<JsValue>("world", "Terrain", "blockNavmesh", new object?[] { min, max });
-            return result;
+            return Sdk.Call<JsValue>("world", "Terrain", "blockNavmesh", new object?[] { min, max });
         }
 
         public static JsValue Materials()
         {
-            var result = Sdk.Call<JsValue>("world", "Terrain", "materials", Array.Empty<object?>());
-            return result;
+            return Sdk.Call<JsValue>("world", "Terrain", "materials", Array.Empty<object?>());
         }
 
         public static JsValue Edits()
         {
-            var result = Sdk.Call<JsValue>("world", "Terrain", "edits", Array.Empty<object?>());
-            return result;
+            return Sdk.Call<JsValue>("world", "Terrain", "edits", Array.Empty<object?>());
         }
     }
 }

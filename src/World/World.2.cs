@@ -209,7 +209,7 @@ namespace Rennolor.World
             // Each read crosses to the script side, and the setter sends a whole array back.
             // Editing an array a read returned calls no setter, so change kinds by assigning a
             // full array.
-            get { return (string[])Rennolor.Sdk.Get<string[]>("world", "Recipe", "kinds"); }
+            get { return Rennolor.Sdk.Get<string[]>("world", "Recipe", "kinds"); }
             set { Rennolor.Sdk.Set("world", "Recipe", "kinds", value); }
         }
 
@@ -367,7 +367,7 @@ namespace Rennolor.World
         {
             // This is read-only. Change it with SetRegrowth and undo the change with
             // ResetRegrowth.
-            get { return (JsValue)Rennolor.Sdk.Get<JsValue>("world", "Gathering", "regrowTime"); }
+            get { return Rennolor.Sdk.Get<JsValue>("world", "Gathering", "regrowTime"); }
         }
 
         /// <summary>
@@ -451,7 +451,7 @@ namespace Rennolor.World
         public static JsValue Settings
         {
             // Before Configure this gives nothing, so test for null.
-            get { return (JsValue)Rennolor.Sdk.Get<JsValue>("world", "Trees", "settings"); }
+            get { return Rennolor.Sdk.Get<JsValue>("world", "Trees", "settings"); }
         }
 
         /// <summary>
@@ -731,7 +731,7 @@ namespace Rennolor.World
         {
             // Every getter here reads from the handle each time. Two reads can differ if the table
             // changed in between, so copy to a local when one consistent value is needed.
-            get { return (double)GetMember<double>("id"); }
+            get { return GetMember<double>("id"); }
         }
 
         /// <summary>
@@ -741,7 +741,7 @@ namespace Rennolor.World
         {
             // A C# reference to the wrapper stays valid after Destroy. Exists is how to tell that
             // the world object is gone.
-            get { return (bool)GetMember<bool>("exists"); }
+            get { return GetMember<bool>("exists"); }
         }
 
         /// <summary>
@@ -749,7 +749,7 @@ namespace Rennolor.World
         /// </summary>
         public Vector3 Position
         {
-            get { return (Vector3)GetMember<Vector3>("position"); }
+            get { return GetMember<Vector3>("position"); }
         }
 
         /// <summary>
@@ -757,7 +757,7 @@ namespace Rennolor.World
         /// </summary>
         public Quaternion Rotation
         {
-            get { return (Quaternion)GetMember<Quaternion>("rotation"); }
+            get { return GetMember<Quaternion>("rotation"); }
         }
 
         /// <summary>
@@ -765,7 +765,7 @@ namespace Rennolor.World
         /// </summary>
         public double Dimension
         {
-            get { return (double)GetMember<double>("dimension"); }
+            get { return GetMember<double>("dimension"); }
         }
 
         /// <summary>
@@ -774,7 +774,7 @@ namespace Rennolor.World
         public double Rows
         {
             // Rows and Columns arrive as doubles, while cells are addressed as { row, col }.
-            get { return (double)GetMember<double>("rows"); }
+            get { return GetMember<double>("rows"); }
         }
 
         /// <summary>
@@ -782,7 +782,7 @@ namespace Rennolor.World
         /// </summary>
         public double Columns
         {
-            get { return (double)GetMember<double>("columns"); }
+            get { return GetMember<double>("columns"); }
         }
 
         /// <summary>
@@ -790,7 +790,7 @@ namespace Rennolor.World
         /// </summary>
         public double CellSize
         {
-            get { return (double)GetMember<double>("cellSize"); }
+            get { return GetMember<double>("cellSize"); }
         }
 
         /// <summary>
@@ -798,7 +798,7 @@ namespace Rennolor.World
         /// </summary>
         public TabletopPiece[] Pieces
         {
-            get { return (TabletopPiece[])GetMember<TabletopPiece[]>("pieces"); }
+            get { return GetMember<TabletopPiece[]>("pieces"); }
         }
 
         /// <summary>
@@ -807,7 +807,7 @@ namespace Rennolor.World
         public JsValue Seats
         {
             // Seats is untyped. How an empty seat appears is up to the script side.
-            get { return (JsValue)GetMember<JsValue>("seats"); }
+            get { return GetMember<JsValue>("seats"); }
         }
 
         /// <summary>
@@ -815,7 +815,7 @@ namespace Rennolor.World
         /// </summary>
         public string State
         {
-            get { return (string)GetMember<string>("state"); }
+            get { return GetMember<string>("state"); }
         }
 
         /// <summary>
@@ -824,7 +824,7 @@ namespace Rennolor.World
         public double Turn
         {
             // Turn is a double, read fresh on each access.
-            get { return (double)GetMember<double>("turn"); }
+            get { return GetMember<double>("turn"); }
         }
 
         /// <summary>
@@ -832,7 +832,7 @@ namespace Rennolor.World
         /// </summary>
         public double Pot
         {
-            get { return (double)GetMember<double>("pot"); }
+            get { return GetMember<double>("pot"); }
         }
 
         /// <summary>
@@ -841,7 +841,7 @@ namespace Rennolor.World
         public Vector3 CellPosition(object cell)
         {
             // A cell out of range gives nothing, so check the cell before relying on the position.
-            return (Vector3)CallMember<Vector3>("cellPosition", cell);
+            return CallMember<Vector3>("cellPosition", cell);
         }
 
         /// <summary>
@@ -850,7 +850,7 @@ namespace Rennolor.World
         public JsValue CellAt(object position)
         {
             // This is the reverse of CellPosition. A point off the table gives nothing.
-            return (JsValue)CallMember<JsValue>("cellAt", position);
+            return CallMember<JsValue>("cellAt", position);
         }
 
         /// <summary>
@@ -858,7 +858,7 @@ namespace Rennolor.World
         /// </summary>
         public TabletopPiece AddPiece(object options = null)
         {
-            return (TabletopPiece)CallMember<TabletopPiece>("addPiece", Rennolor.Sdk.Optional(options));
+            return CallMember<TabletopPiece>("addPiece", Rennolor.Sdk.Optional(options));
         }
 
         /// <summary>
@@ -867,7 +867,7 @@ namespace Rennolor.World
         public TabletopPiece[] PiecesAt(object cell)
         {
             // PiecesAt returns every piece at the cell, while PieceAt returns a single one.
-            return (TabletopPiece[])CallMember<TabletopPiece[]>("piecesAt", cell);
+            return CallMember<TabletopPiece[]>("piecesAt", cell);
         }
 
         /// <summary>
@@ -875,7 +875,7 @@ namespace Rennolor.World
         /// </summary>
         public TabletopPiece PieceAt(object cell)
         {
-            return (TabletopPiece)CallMember<TabletopPiece>("pieceAt", cell);
+            return CallMember<TabletopPiece>("pieceAt", cell);
         }
 
         /// <summary>
@@ -901,7 +901,7 @@ namespace Rennolor.World
         public bool Sit(object player, object seat)
         {
             // The bool says whether the seat was taken; SeatOf reads it back.
-            return (bool)CallMember<bool>("sit", player, seat);
+            return CallMember<bool>("sit", player, seat);
         }
 
         /// <summary>
@@ -909,7 +909,7 @@ namespace Rennolor.World
         /// </summary>
         public bool Stand(object player)
         {
-            return (bool)CallMember<bool>("stand", player);
+            return CallMember<bool>("stand", player);
         }
 
         /// <summary>
@@ -917,7 +917,7 @@ namespace Rennolor.World
         /// </summary>
         public double SeatOf(object player)
         {
-            return (double)CallMember<double>("seatOf", player);
+            return CallMember<double>("seatOf", player);
         }
 
         /// <summary>
@@ -925,7 +925,7 @@ namespace Rennolor.World
         /// </summary>
         public Player PlayerAt(object seat)
         {
-            return (Player)CallMember<Player>("playerAt", seat);
+            return CallMember<Player>("playerAt", seat);
         }
 
         /// <summary>
@@ -942,7 +942,7 @@ namespace Rennolor.World
         public double NextTurn()
         {
             // The new turn comes back as a double, in the same form as Turn.
-            return (double)CallMember<double>("nextTurn");
+            return CallMember<double>("nextTurn");
         }
 
         /// <summary>
@@ -978,7 +978,7 @@ namespace Rennolor.World
         public JsValue Save()
         {
             // Save pairs with Load; the snapshot is an untyped JsValue.
-            return (JsValue)CallMember<JsValue>("save");
+            return CallMember<JsValue>("save");
         }
 
         /// <summary>
@@ -994,7 +994,7 @@ namespace Rennolor.World
         /// </summary>
         public TabletopDeck CreateDeck(object options = null)
         {
-            return (TabletopDeck)CallMember<TabletopDeck>("createDeck", Rennolor.Sdk.Optional(options));
+            return CallMember<TabletopDeck>("createDeck", Rennolor.Sdk.Optional(options));
         }
 
         /// <summary>
@@ -1003,7 +1003,7 @@ namespace Rennolor.World
         public TabletopDeck[] Decks
         {
             // Each read fetches the decks anew from the handle.
-            get { return (TabletopDeck[])GetMember<TabletopDeck[]>("decks"); }
+            get { return GetMember<TabletopDeck[]>("decks"); }
         }
 
         /// <summary>
@@ -1044,7 +1044,7 @@ namespace Rennolor.World
         /// </summary>
         public double Id
         {
-            get { return (double)GetMember<double>("id"); }
+            get { return GetMember<double>("id"); }
         }
 
         /// <summary>
@@ -1053,7 +1053,7 @@ namespace Rennolor.World
         public Tabletop Table
         {
             // This gives a Tabletop wrapper around the table's handle.
-            get { return (Tabletop)GetMember<Tabletop>("table"); }
+            get { return GetMember<Tabletop>("table"); }
         }
 
         /// <summary>
@@ -1061,7 +1061,7 @@ namespace Rennolor.World
         /// </summary>
         public string Model
         {
-            get { return (string)GetMember<string>("model"); }
+            get { return GetMember<string>("model"); }
         }
 
         /// <summary>
@@ -1069,7 +1069,7 @@ namespace Rennolor.World
         /// </summary>
         public Prop Prop
         {
-            get { return (Prop)GetMember<Prop>("prop"); }
+            get { return GetMember<Prop>("prop"); }
         }
 
         /// <summary>
@@ -1077,7 +1077,7 @@ namespace Rennolor.World
         /// </summary>
         public JsValue Cell
         {
-            get { return (JsValue)GetMember<JsValue>("cell"); }
+            get { return GetMember<JsValue>("cell"); }
         }
 
         /// <summary>
@@ -1085,7 +1085,7 @@ namespace Rennolor.World
         /// </summary>
         public JsValue Side
         {
-            get { return (JsValue)GetMember<JsValue>("side"); }
+            get { return GetMember<JsValue>("side"); }
             // Assigning Side writes through to the handle at once; no local copy is kept.
             set { SetMember("side", value); }
         }
@@ -1095,7 +1095,7 @@ namespace Rennolor.World
         /// </summary>
         public JsValue Data
         {
-            get { return (JsValue)GetMember<JsValue>("data"); }
+            get { return GetMember<JsValue>("data"); }
             // Assigning Data sends the value across on every set.
             set { SetMember("data", value); }
         }
@@ -1105,7 +1105,7 @@ namespace Rennolor.World
         /// </summary>
         public bool Removed
         {
-            get { return (bool)GetMember<bool>("removed"); }
+            get { return GetMember<bool>("removed"); }
         }
 
         /// <summary>
@@ -1155,7 +1155,7 @@ namespace Rennolor.World
         /// </summary>
         public double Id
         {
-            get { return (double)GetMember<double>("id"); }
+            get { return GetMember<double>("id"); }
         }
 
         /// <summary>
@@ -1163,7 +1163,7 @@ namespace Rennolor.World
         /// </summary>
         public Tabletop Table
         {
-            get { return (Tabletop)GetMember<Tabletop>("table"); }
+            get { return GetMember<Tabletop>("table"); }
         }
 
         /// <summary>
@@ -1171,7 +1171,7 @@ namespace Rennolor.World
         /// </summary>
         public DeckPiece[] Pieces
         {
-            get { return (DeckPiece[])GetMember<DeckPiece[]>("pieces"); }
+            get { return GetMember<DeckPiece[]>("pieces"); }
         }
 
         /// <summary>
@@ -1180,7 +1180,7 @@ namespace Rennolor.World
         public double Remaining
         {
             // Remaining is a double, read fresh on each access.
-            get { return (double)GetMember<double>("remaining"); }
+            get { return GetMember<double>("remaining"); }
         }
 
         /// <summary>
@@ -1188,7 +1188,7 @@ namespace Rennolor.World
         /// </summary>
         public string[] Piles
         {
-            get { return (string[])GetMember<string[]>("piles"); }
+            get { return GetMember<string[]>("piles"); }
         }
 
         /// <summary>
@@ -1196,7 +1196,7 @@ namespace Rennolor.World
         /// </summary>
         public bool Exists
         {
-            get { return (bool)GetMember<bool>("exists"); }
+            get { return GetMember<bool>("exists"); }
         }
 
         /// <summary>
@@ -1213,7 +1213,7 @@ namespace Rennolor.World
         public DeckPiece[] Deal(object players, object count = null)
         {
             // count is optional. The cards dealt come back as typed DeckPiece wrappers.
-            return (DeckPiece[])CallMember<DeckPiece[]>("deal", players, Rennolor.Sdk.Optional(count));
+            return CallMember<DeckPiece[]>("deal", players, Rennolor.Sdk.Optional(count));
         }
 
         /// <summary>
@@ -1223,7 +1223,7 @@ namespace Rennolor.World
         {
             // count and options are both optional. To pass options without a count, pass null for
             // count.
-            return (DeckPiece[])CallMember<DeckPiece[]>("dealTo", pile, Rennolor.Sdk.Optional(count), Rennolor.Sdk.Optional(options));
+            return CallMember<DeckPiece[]>("dealTo", pile, Rennolor.Sdk.Optional(count), Rennolor.Sdk.Optional(options));
         }
 
         /// <summary>
@@ -1231,7 +1231,7 @@ namespace Rennolor.World
         /// </summary>
         public DeckPiece[] Hand(object player)
         {
-            return (DeckPiece[])CallMember<DeckPiece[]>("hand", player);
+            return CallMember<DeckPiece[]>("hand", player);
         }
 
         /// <summary>
@@ -1239,7 +1239,7 @@ namespace Rennolor.World
         /// </summary>
         public DeckPiece[] Selected(object player)
         {
-            return (DeckPiece[])CallMember<DeckPiece[]>("selected", player);
+            return CallMember<DeckPiece[]>("selected", player);
         }
 
         /// <summary>
@@ -1273,7 +1273,7 @@ namespace Rennolor.World
         /// </summary>
         public DeckPiece[] Pile(object name)
         {
-            return (DeckPiece[])CallMember<DeckPiece[]>("pile", name);
+            return CallMember<DeckPiece[]>("pile", name);
         }
 
         /// <summary>
@@ -1316,7 +1316,7 @@ namespace Rennolor.World
         public bool Cover(object player)
         {
             // The bool reports a change, so covering an already covered hand gives false.
-            return (bool)CallMember<bool>("cover", player);
+            return CallMember<bool>("cover", player);
         }
 
         /// <summary>
@@ -1325,7 +1325,7 @@ namespace Rennolor.World
         public bool Uncover(object player)
         {
             // Like Cover, the bool reports whether anything changed.
-            return (bool)CallMember<bool>("uncover", player);
+            return CallMember<bool>("uncover", player);
         }
 
         /// <summary>
@@ -1333,7 +1333,7 @@ namespace Rennolor.World
         /// </summary>
         public bool Covered(object player)
         {
-            return (bool)CallMember<bool>("covered", player);
+            return CallMember<bool>("covered", player);
         }
 
         /// <summary>
@@ -1367,7 +1367,7 @@ namespace Rennolor.World
         /// </summary>
         public JsValue Actions(object player = null)
         {
-            return (JsValue)CallMember<JsValue>("actions", Rennolor.Sdk.Optional(player));
+            return CallMember<JsValue>("actions", Rennolor.Sdk.Optional(player));
         }
 
         /// <summary>
@@ -1376,7 +1376,7 @@ namespace Rennolor.World
         public JsValue Save()
         {
             // Save pairs with Load below.
-            return (JsValue)CallMember<JsValue>("save");
+            return CallMember<JsValue>("save");
         }
 
         /// <summary>
@@ -1416,7 +1416,7 @@ namespace Rennolor.World
         /// </summary>
         public string Id
         {
-            get { return (string)GetMember<string>("id"); }
+            get { return GetMember<string>("id"); }
         }
 
         /// <summary>
@@ -1424,7 +1424,7 @@ namespace Rennolor.World
         /// </summary>
         public string Rank
         {
-            get { return (string)GetMember<string>("rank"); }
+            get { return GetMember<string>("rank"); }
         }
 
         /// <summary>
@@ -1432,7 +1432,7 @@ namespace Rennolor.World
         /// </summary>
         public string Suit
         {
-            get { return (string)GetMember<string>("suit"); }
+            get { return GetMember<string>("suit"); }
         }
 
         /// <summary>
@@ -1440,7 +1440,7 @@ namespace Rennolor.World
         /// </summary>
         public TabletopDeck Deck
         {
-            get { return (TabletopDeck)GetMember<TabletopDeck>("deck"); }
+            get { return GetMember<TabletopDeck>("deck"); }
         }
 
         /// <summary>
@@ -1448,7 +1448,7 @@ namespace Rennolor.World
         /// </summary>
         public string Place
         {
-            get { return (string)GetMember<string>("place"); }
+            get { return GetMember<string>("place"); }
         }
 
         /// <summary>
@@ -1457,7 +1457,7 @@ namespace Rennolor.World
         public Player Holder
         {
             // This is nothing when no player holds the card, so test for null.
-            get { return (Player)GetMember<Player>("holder"); }
+            get { return GetMember<Player>("holder"); }
         }
 
         /// <summary>
@@ -1465,7 +1465,7 @@ namespace Rennolor.World
         /// </summary>
         public string Pile
         {
-            get { return (string)GetMember<string>("pile"); }
+            get { return GetMember<string>("pile"); }
         }
 
         /// <summary>
@@ -1473,7 +1473,7 @@ namespace Rennolor.World
         /// </summary>
         public bool FaceUp
         {
-            get { return (bool)GetMember<bool>("faceUp"); }
+            get { return GetMember<bool>("faceUp"); }
         }
 
         /// <summary>
@@ -1481,7 +1481,7 @@ namespace Rennolor.World
         /// </summary>
         public bool Selected
         {
-            get { return (bool)GetMember<bool>("selected"); }
+            get { return GetMember<bool>("selected"); }
         }
 
         /// <summary>
@@ -1489,7 +1489,7 @@ namespace Rennolor.World
         /// </summary>
         public JsValue Data
         {
-            get { return (JsValue)GetMember<JsValue>("data"); }
+            get { return GetMember<JsValue>("data"); }
             // Assigning Data writes through to the handle each time.
             set { SetMember("data", value); }
         }
