@@ -61,7 +61,7 @@ internal static partial class Bridge
     [return: JSMarshalAs<JSType.Any>]
     private static partial object? LastError();
 
-    /// <summary>Allocates a callback host‑side, bound to a C# (resource, id) pair.</summary>
+    /// <summary>Allocates a callback host-side, bound to a C# (resource, id) pair.</summary>
     [JSImport("callback", Module)]
     internal static partial JSObject Callback(int resource, int id, bool returnsTask);
 
@@ -119,7 +119,7 @@ internal static partial class Bridge
     [JSImport("jsonStringify", Module)]
     internal static partial string JsonStringify([JSMarshalAs<JSType.Any>] object? value);
 
-    /// <summary>The per‑instance host root.</summary>
+    /// <summary>The per-instance host root.</summary>
     internal static JSObject Root() => RootOf(Current.Id);
 
     /// <summary>A host global for the current instance.</summary>
